@@ -1,0 +1,7 @@
+namespace GalriNor
+{
+	// ProgramInfo のリストの要素
+	public class Fileinfo
+	{
+	}
+}
