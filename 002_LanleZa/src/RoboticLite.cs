@@ -23,6 +23,7 @@ namespace LanleZa
 		private System.Windows.Forms.Label label_Line1;
 		private System.Windows.Forms.Label label_Line2;
 		private System.Windows.Forms.Label label1;
+		private System.ComponentModel.BackgroundWorker bgPer;
 
 		//////////////////////////////
 		public struct TrasFileInfo
