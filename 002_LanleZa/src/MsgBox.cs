@@ -7,9 +7,9 @@ namespace LanleZa
 	{
 		//////////////////////////////
 		//オーナーの上にメッセージを表示する
-		public static DialogResult Show(IWin32Window owner, string text)
+		public static void Show(IWin32Window owner, string text)
 		{
-			return MessageBox.Show(owner, text);
+			MessageBox.Show(owner, text);
 		}
 	}
 }

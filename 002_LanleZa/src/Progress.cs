@@ -14,7 +14,6 @@ namespace LanleZa
 
 		//////////////////////////////
 		BackgroundWorker worker = new BackgroundWorker();
-		int maximum;
 
 		//////////////////////////////
 		public Progress(string caption, DoWorkEventHandler work, int maximum)
@@ -22,7 +21,6 @@ namespace LanleZa
 			InitializeComponent();
 			Text = caption;
 			progressBar.Maximum = maximum;
-			this.maximum = maximum;
 
 			worker.WorkerReportsProgress = true;
 			worker.DoWork += work;
@@ -44,7 +42,7 @@ namespace LanleZa
 		//////////////////////////////
 		void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if (e.Error == null && e.Result.Equals(maximum))
+			if (e.Error == null && e.Result.Equals(progressBar.Maximum))
 			{
 				DialogResult = DialogResult.OK;
 			}

@@ -29,7 +29,8 @@ namespace LanleZa.Tests
 			Directory.Delete(devices, true);
 		}
 
-		// Presses the button and returns the messages shown on the way, each closed as it appears.
+		// Presses the button and returns the messages shown on the way, each closed as it appears
+		// (Mono's message box keeps its text in msgbox_text).
 		static List<string> Press(RoboticLite window, string button)
 		{
 			List<string> messages = new List<string>();
