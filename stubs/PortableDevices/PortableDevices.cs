@@ -126,12 +126,11 @@ namespace LanleZa
 	public class PortableDeviceFile
 	{
 		public string Id;
-		public string Name;
 
+		//名前は Id (フルパス) に含まれる
 		public PortableDeviceFile(string id, string name)
 		{
 			Id = id;
-			Name = name;
 		}
 	}
 }
