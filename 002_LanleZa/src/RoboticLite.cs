@@ -254,8 +254,9 @@ namespace LanleZa
 
 			string id;
 			// On a miss, Exist still leaves in id the deepest folder it did match. The new folder
-			// is created under that parent. On a hit nothing is created and false is returned.
-			if (Exist(deviceList[devinx], obj, MtpDir, out id))
+			// is created under that parent. On a hit, or with no storage object (id null), nothing
+			// is created and false is returned.
+			if (Exist(deviceList[devinx], obj, MtpDir, out id) || id == null)
 			{
 				device.Disconnect();
 				return false;
@@ -480,6 +481,12 @@ namespace LanleZa
 			}
 
 			//(2) 指定したDeviceの
+			//オブジェクトが見つからなければダメ
+			if (inx == device.DeviceItems.Count)
+			{
+				tarid = null;
+				return false;
+			}
 			BaseDeviceItem deviceItem = device.DeviceItems[inx];
 			tarid = deviceItem.Id;
 

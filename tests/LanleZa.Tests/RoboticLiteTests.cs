@@ -100,6 +100,9 @@ namespace LanleZa.Tests
 			Directory.CreateDirectory(Path.Combine(devices, "FZ-X1", "内部ストレージ"));
 			Assert.Equal(new[] { error }, Press(window, "BtnCopy"));
 			Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(devices, "FZ-X1", "内部ストレージ")));
+			// The storage lookup answers "not there" instead of throwing.
+			object[] args = { new Device(Path.Combine(devices, "FZ-X1")), "SDカード", "SKY Controller", null };
+			Assert.False((bool)typeof(RoboticLite).GetMethod("Exist", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args));
 			window.Close();
 		}
 
