@@ -81,8 +81,8 @@ namespace LanleZa
 			// The order matters: the folder must exist before the files are written into it, and
 			// the files must exist before their sizes are read for progress.
 			InitializeComponent();
-			CreateRoadmingDir();
-			CopyToRoadmingDir();
+			CreateRoamingDir();
+			CopyToRoamingDir();
 			SetFileInfoArray();
 			SetupUi();
 		}
@@ -99,7 +99,7 @@ namespace LanleZa
 			}
 		}
 		//////////////////////////////
-		void CreateRoadmingDir()
+		void CreateRoamingDir()
 		{
 			// RoamingDir starts empty and is appended to, so this must run only once per instance.
 			RoamingDir = RoamingDir + Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -110,7 +110,7 @@ namespace LanleZa
 			}
 		}
 		//////////////////////////////
-		void CopyToRoadmingDir()
+		void CopyToRoamingDir()
 		{
 			foreach (TrasFileInfo info in fileinfoArray)
 			{
