@@ -285,10 +285,10 @@ namespace LanleZa
 		}
 
 		//////////////////////////////
-		private bool del(List<Device> deviceList, string DevName, string obj, string MtpDir, string MptFile)
+		private bool del(List<Device> deviceList, string DevName, string obj, string MtpDir, string MtpFile)
 		{
 			//指定したドライブの、MTP-TopからのMtpDirで指定したディレクトリ配下の
-			//MptFileを削除する。
+			//MtpFileを削除する。
 
 			//転送先のDeviceのIndexを取得する。
 			//こいつはPortableDeviceの列挙で問題ない。
@@ -304,13 +304,13 @@ namespace LanleZa
 			//軽減のためであれば、一度やった場合はその結果を渡せばよい。
 			//一応、最初のファイルに存在したら、それを使うとする。
 			string id;
-			if (!Exist(deviceList[devinx], obj, MtpDir + "\\" + MptFile, out id))
+			if (!Exist(deviceList[devinx], obj, MtpDir + "\\" + MtpFile, out id))
 			{
 				return false;
 			}
 
 			//デバイスのファイル取得
-			PortableDeviceFile fl = new PortableDeviceFile(id, MptFile);
+			PortableDeviceFile fl = new PortableDeviceFile(id, MtpFile);
 
 			//デバイスId取得後、またはその前で生成しても問題ない。
 			//デバイスId取得時に生成し関数内であれば残しておいても問題ない。
@@ -468,7 +468,7 @@ namespace LanleZa
 			//パスリストでチェックするのは、
 			//複雑になませるだけなので、
 			//ツリー構造を親から子へ広げていく。
-			string[] dev = Path.Split('\\');
+			string[] pathNames = Path.Split('\\');
 			int inx = 0;
 
 			//(1) Device "オブジェクトタイプ"
@@ -496,7 +496,7 @@ namespace LanleZa
 
 			// The walk goes one segment per level. An empty child list skips a segment without
 			// matching, and the cnt check below then returns false.
-			for (int j = 0; j < dev.Length; j++)
+			for (int j = 0; j < pathNames.Length; j++)
 			{
 				for (int t = 0; t < items.Count; t++)
 				{
@@ -515,7 +515,7 @@ namespace LanleZa
 						}
 						textVal = items[t].Name.Value;
 					}
-					string textValInPath = dev[j];
+					string textValInPath = pathNames[j];
 
 					//(4) 指定するファイルパスの内容と一致するものが先頭のリストに見つかったら
 					//判定されている内容以上に小文字全角半角を含んだ判定を行わない。
@@ -538,7 +538,7 @@ namespace LanleZa
 			}
 			//Path判定の完了
 			//存在しないディレクトリ構造になった時点でダメ
-			if (cnt != dev.Length)
+			if (cnt != pathNames.Length)
 			{
 				rc = false;
 			}
