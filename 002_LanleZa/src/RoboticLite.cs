@@ -163,19 +163,16 @@ namespace LanleZa
 			bgPer = (BackgroundWorker)sender;
 
 			//PortableDeviceを列挙
-			Utility u = new Utility();
-			List<Device> deviceList = u.Get();
+			List<Device> deviceList = new Utility().Get();
 
 			//プロジェクトのTopディレクトリの作成
 			if (mkdir(deviceList, topdir))
 			{
 				//Deviceが増えているかもしれないので、再取得
-				Utility u1 = new Utility();
-				deviceList = u1.Get();
+				deviceList = new Utility().Get();
 			}
 
 			//プログレスバー対応
-			int inx = 0;
 			int per = 10;
 			// Progress starts at 10 and is passed by ref through every cpy call, so it keeps
 			// growing across files instead of restarting.
@@ -193,8 +190,7 @@ namespace LanleZa
 				if (mkdir(deviceList, info.tardir))
 				{
 					//Deviceが増えているかもしれないので、再取得
-					Utility u2 = new Utility();
-					deviceList = u2.Get();
+					deviceList = new Utility().Get();
 				}
 
 				//コピー実行
@@ -204,8 +200,6 @@ namespace LanleZa
 					return;
 				}
 				System.Threading.Thread.Sleep(500);
-
-				inx++;
 			}
 
 			//処理終了
@@ -430,11 +424,10 @@ namespace LanleZa
 		private int GetDevInfo(string DeviceName)
 		{
 			//PortableDeviceを列挙
-			Utility u = new Utility();
 			// The returned index is also used for the caller's deviceList and for
 			// PortableDeviceCollection. All of them must list devices in the same order. The first
 			// device with a matching name wins.
-			List<Device> deviceList = u.Get();
+			List<Device> deviceList = new Utility().Get();
 
 			//デバイスのインデックス
 			int inx = 0;
